@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -33,6 +34,11 @@ namespace SuperPlane.Tests
             GameField.left = true;
             GameField.level = 100;
             return form;
+        }
+
+        public static block Block(int x, int y)
+        {
+            return new block(new Point(x, y), GameField.aabbSize, HitBox.objTypes.Rectangle, GameField.speed, Color.Red);
         }
 
         public static T Get<T>(Form1 form, string name)

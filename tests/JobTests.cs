@@ -93,7 +93,7 @@ namespace SuperPlane.Tests
         {
             using (Form1 form = Started())
             {
-                GameField.myQueue.Enqueue(new block(new Point(97, 530), GameField.aabbSize, HitBox.objTypes.Rectangle, GameField.speed, Color.Red));
+                GameField.myQueue.Enqueue(Block(97, 530));
                 Tick(form);
                 Assert.Equal(4, Get<ProgressBar>(form, "progressBar1").Value);
                 Assert.Equal("4/5", Get<Label>(form, "t_life").Text);

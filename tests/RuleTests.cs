@@ -11,11 +11,6 @@ namespace SuperPlane.Tests
     // The rules that the jobs rest on.
     public class RuleTests
     {
-        static block Block(int x, int y)
-        {
-            return new block(new Point(x, y), GameField.aabbSize, HitBox.objTypes.Rectangle, GameField.speed, Color.Red);
-        }
-
         [Fact]
         public void BoxesOverlapWhenTheirEdgesTouch()
         {
