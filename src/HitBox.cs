@@ -53,14 +53,14 @@ namespace SuperPlane
         }
         public bool CircleAndCircle(HitBox BB)
         {
-            // The radius is taken from extentX only. Example: extents 10 + 10 with dx = dy = 4
-            // gives sqrt(20) = 4.47 > 2 + 2, so it counts as a hit.
+            // The radius is taken from extentX only. Example: extents 10 + 10 with dx = dy = 9
+            // gives 20 x 20 = 400 > 81 + 81, so it counts as a hit.
             float differenceX = Math.Abs(centerX - BB.centerX);
             float differenceY = Math.Abs(centerY - BB.centerY);
             //判断是否有碰撞发生
             if (extentX + BB.extentX < differenceX || extentY + BB.extentY < differenceY) return false;
-            //把平方后再开根号，转换成开根号后再平方，减少因精确度而引起的误差
-            return Math.Sqrt(extentX + BB.extentX) > Math.Sqrt(differenceX) + Math.Sqrt(differenceY);
+            //比较平方，不开根号，减少因精确度而引起的误差
+            return (extentX + BB.extentX) * (extentX + BB.extentX) > differenceX * differenceX + differenceY * differenceY;
         }
         public bool CircleAndRectangle(HitBox BB)
         {
@@ -70,14 +70,14 @@ namespace SuperPlane
             // The strict < means boxes that only touch at an edge already pass this test.
             if (extentX + BB.extentX < differenceX || extentY + BB.extentY < differenceY) return false;//判断是否有碰撞发生
             // These are the gaps between this circle's centre and the rectangle's nearest edges on
-            // each axis.
-            differenceZaddX = Math.Abs(Math.Abs(centerX - BB.centerX) - BB.extentX);//判断是否圆心与矩形相接触
-            differenceZaddY = Math.Abs(Math.Abs(centerY - BB.centerY) - BB.extentY);
+            // each axis, 0 where the centre lies between those edges.
+            differenceZaddX = Math.Max(0, Math.Abs(centerX - BB.centerX) - BB.extentX);//判断是否圆心与矩形相接触
+            differenceZaddY = Math.Max(0, Math.Abs(centerY - BB.centerY) - BB.extentY);
             // A circle whose radius exceeds the sum of both gaps is accepted without the
-            // square-root test.
+            // distance test.
             if (extentX > differenceZaddX + differenceZaddY) return true;
-            //把平方后再开根号，转换成开根号后再平方，减少因精确度而引起的误差
-            return Math.Sqrt(extentX) > Math.Sqrt(differenceZaddX) + Math.Sqrt(differenceZaddY);
+            //比较平方，不开根号，减少因精确度而引起的误差
+            return extentX * extentX > differenceZaddX * differenceZaddX + differenceZaddY * differenceZaddY;
         }
         /// <summary>
         /// This is the mirror of CircleAndRectangle, with this object as the rectangle and BB as
@@ -89,11 +89,11 @@ namespace SuperPlane
             float differenceY = Math.Abs(centerY - BB.centerY);
             float differenceZaddX, differenceZaddY;//矩形顶点与圆心点的X、Y轴差距总和
             if (extentX + BB.extentX < differenceX || extentY + BB.extentY < differenceY) return false;//判断是否有碰撞发生
-            differenceZaddX = Math.Abs(Math.Abs(centerX - BB.centerX) - extentX);//判断是否圆心与矩形相接触
-            differenceZaddY = Math.Abs(Math.Abs(centerY - BB.centerY) - extentY);
+            differenceZaddX = Math.Max(0, Math.Abs(centerX - BB.centerX) - extentX);//判断是否圆心与矩形相接触
+            differenceZaddY = Math.Max(0, Math.Abs(centerY - BB.centerY) - extentY);
             if (BB.extentX > differenceZaddX + differenceZaddY) return true;
-            //把平方后再开根号，转换成开根号后再平方，减少因精确度而引起的误差
-            return Math.Sqrt(BB.extentX) > Math.Sqrt(differenceZaddX) + Math.Sqrt(differenceZaddY);
+            //比较平方，不开根号，减少因精确度而引起的误差
+            return BB.extentX * BB.extentX > differenceZaddX * differenceZaddX + differenceZaddY * differenceZaddY;
         }
         /// <summary>
         /// This is an inclusive overlap test. Extents 8 + 72 with centres 80 apart still count as a
@@ -156,30 +156,36 @@ namespace SuperPlane
         public virtual void Draw(IntPtr winHandle)
         {
             //矩形绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //绘制区域(矩形) 
-            Rectangle rec = new Rectangle(location, size);      
-            //绘制矩形
-            if (objType == objTypes.Rectangle)
-                graph.FillRectangle(new SolidBrush(myColor), rec);
-            //绘制圆形
-            else
-                graph.FillEllipse(new SolidBrush(myColor), rec);
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            using (SolidBrush brush = new SolidBrush(myColor))
+            {
+                //绘制区域(矩形) 
+                Rectangle rec = new Rectangle(location, size);      
+                //绘制矩形
+                if (objType == objTypes.Rectangle)
+                    graph.FillRectangle(brush, rec);
+                //绘制圆形
+                else
+                    graph.FillEllipse(brush, rec);
+            }
 
         }
         //擦除移动形状
         public virtual void Erase(IntPtr winHandle)
         {
             //矩形绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //绘制区域(矩形) 
-            Rectangle rec = new Rectangle(location, size);      
-            //擦除区域（使用与背景一样的颜色）
-            if (objType == objTypes.Rectangle)
-                graph.FillRectangle(new SolidBrush(GameField.BackColor), rec);
-            //绘制圆形
-            else
-                graph.FillEllipse(new SolidBrush(GameField.BackColor), rec);        
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            using (SolidBrush brush = new SolidBrush(GameField.BackColor))
+            {
+                //绘制区域(矩形) 
+                Rectangle rec = new Rectangle(location, size);      
+                //擦除区域（使用与背景一样的颜色）
+                if (objType == objTypes.Rectangle)
+                    graph.FillRectangle(brush, rec);
+                //绘制圆形
+                else
+                    graph.FillEllipse(brush, rec);        
+            }
         }
     }
 }

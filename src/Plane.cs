@@ -52,6 +52,7 @@ namespace SuperPlane
             // Only the bitmap is swapped and nothing is redrawn here. Erase sizes its rectangle
             // from the current bitmap, so a swap between bitmaps of different sizes changes the
             // erased area.
+            planeMap.Dispose();
             if (wait)
                 planeMap = Properties.Resources.plane2;
             else
@@ -182,18 +183,23 @@ namespace SuperPlane
             //绘图区域为当前Plane地图区域
             Rectangle rec = new Rectangle(new Point(WingBox.location.X - 7, NoseBox.location.Y), planeMap.Size);
             //矩形绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //矩形绘制（用背景色绘制，可起到擦除效果）
-            graph.FillRectangle(new SolidBrush(GameField.BackColor), rec);
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            using (SolidBrush brush = new SolidBrush(GameField.BackColor))
+            {
+                //矩形绘制（用背景色绘制，可起到擦除效果）
+                graph.FillRectangle(brush, rec);
+            }
         }
         //开始绘图(只是从坐标开始绘制飞机的地图）
         
         public void Draw(IntPtr winHandle)
         {
             //矩形绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //绘制图片-地图
-            graph.DrawImageUnscaled(planeMap, new Point(WingBox.location.X-7, NoseBox.location.Y));
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            {
+                //绘制图片-地图
+                graph.DrawImageUnscaled(planeMap, new Point(WingBox.location.X-7, NoseBox.location.Y));
+            }
         }
     }
 }

@@ -25,11 +25,13 @@ namespace SuperPlane
         public override void Draw(IntPtr winHandle)
         {
             //图片绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //绘制位置
-            Rectangle rec = new Rectangle(location, size);
-            //绘制图片
-            graph.DrawImage(blockMap, rec);
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            {
+                //绘制位置
+                Rectangle rec = new Rectangle(location, size);
+                //绘制图片
+                graph.DrawImage(blockMap, rec);
+            }
         }
         /// <summary>
         /// The whole rectangle is filled whatever objType is set, matching the rectangular bitmap.
@@ -37,11 +39,14 @@ namespace SuperPlane
         public override void Erase(IntPtr winHandle)
         {
             //矩形绘制装置
-            Graphics graph = Graphics.FromHwnd(winHandle);
-            //绘制区域(矩形) 
-            Rectangle rec = new Rectangle(location, size);
-            //擦除区域（使用与背景一样的颜色）
-            graph.FillRectangle(new SolidBrush(GameField.BackColor), rec); 
+            using (Graphics graph = Graphics.FromHwnd(winHandle))
+            using (SolidBrush brush = new SolidBrush(GameField.BackColor))
+            {
+                //绘制区域(矩形) 
+                Rectangle rec = new Rectangle(location, size);
+                //擦除区域（使用与背景一样的颜色）
+                graph.FillRectangle(brush, rec); 
+            }
         }
         
     }

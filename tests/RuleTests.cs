@@ -22,6 +22,21 @@ namespace SuperPlane.Tests
         }
 
         [Fact]
+        public void CirclesHitByTheDistanceBetweenTheirCentres()
+        {
+            HitBox circle = new HitBox(new Point(0, 0), new Size(20, 20), HitBox.objTypes.Circle, 10, Color.Blue);
+            Assert.True(circle.hit(new HitBox(new Point(9, 9), new Size(20, 20), HitBox.objTypes.Circle, 10, Color.Blue)));
+
+            HitBox rectangle = new HitBox(new Point(0, 0), new Size(144, 32), HitBox.objTypes.Rectangle, 10, Color.Blue);
+            HitBox inside = new HitBox(new Point(62, 6), new Size(20, 20), HitBox.objTypes.Circle, 10, Color.Blue);
+            HitBox corner = new HitBox(new Point(140, 28), new Size(20, 20), HitBox.objTypes.Circle, 10, Color.Blue);
+            HitBox nearCorner = new HitBox(new Point(142, 30), new Size(20, 20), HitBox.objTypes.Circle, 10, Color.Blue);
+            Assert.True(inside.hit(rectangle) && rectangle.hit(inside));
+            Assert.True(corner.hit(rectangle) && rectangle.hit(corner));
+            Assert.False(nearCorner.hit(rectangle) || rectangle.hit(nearCorner));
+        }
+
+        [Fact]
         public void ThePlaneStopsAtTheFieldEdgesAndScrollsTheFieldAboveMidField()
         {
             using (Form1 form = Started())
