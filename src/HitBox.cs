@@ -71,8 +71,8 @@ namespace SuperPlane
             if (extentX + BB.extentX < differenceX || extentY + BB.extentY < differenceY) return false;//判断是否有碰撞发生
             // These are the gaps between this circle's centre and the rectangle's nearest edges on
             // each axis, 0 where the centre lies between those edges.
-            differenceZaddX = Math.Max(0, Math.Abs(centerX - BB.centerX) - BB.extentX);//判断是否圆心与矩形相接触
-            differenceZaddY = Math.Max(0, Math.Abs(centerY - BB.centerY) - BB.extentY);
+            differenceZaddX = Math.Max(0, differenceX - BB.extentX);//判断是否圆心与矩形相接触
+            differenceZaddY = Math.Max(0, differenceY - BB.extentY);
             // A circle whose radius exceeds the sum of both gaps is accepted without the
             // distance test.
             if (extentX > differenceZaddX + differenceZaddY) return true;
@@ -89,8 +89,8 @@ namespace SuperPlane
             float differenceY = Math.Abs(centerY - BB.centerY);
             float differenceZaddX, differenceZaddY;//矩形顶点与圆心点的X、Y轴差距总和
             if (extentX + BB.extentX < differenceX || extentY + BB.extentY < differenceY) return false;//判断是否有碰撞发生
-            differenceZaddX = Math.Max(0, Math.Abs(centerX - BB.centerX) - extentX);//判断是否圆心与矩形相接触
-            differenceZaddY = Math.Max(0, Math.Abs(centerY - BB.centerY) - extentY);
+            differenceZaddX = Math.Max(0, differenceX - extentX);//判断是否圆心与矩形相接触
+            differenceZaddY = Math.Max(0, differenceY - extentY);
             if (BB.extentX > differenceZaddX + differenceZaddY) return true;
             //比较平方，不开根号，减少因精确度而引起的误差
             return BB.extentX * BB.extentX > differenceZaddX * differenceZaddX + differenceZaddY * differenceZaddY;
