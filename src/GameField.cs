@@ -94,8 +94,7 @@ namespace SuperPlane
                 Random rd = new Random();
                 // rd.Next(101) gives 0..100. With level 50 the block is kept for 51..100, which is
                 // 50 of 101 values.
-                int temp = rd.Next(101);
-                if (temp > level)
+                if (rd.Next(101) > level)
                     myQueue.Enqueue(BB);
                 //方块产生位置左右交替
                 left = !left;
