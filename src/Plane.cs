@@ -78,8 +78,7 @@ namespace SuperPlane
                 WingBox.centerY -= speed;
                 TailBox.centerY -= speed;
                 Draw(GameField.winHandle);
-                // isHit is still false on this path, so the result equals hit().
-                isHit = isHit||hit();
+                isHit = hit();
             }
             return isHit;
         }
