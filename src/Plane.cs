@@ -23,11 +23,11 @@ namespace SuperPlane
         public int speed = 30;//飞机初始速度
         public Bitmap planeMap = Properties.Resources.plane;//飞机地图
         //构造函数
-        public Plane(Point loca, HitBox a1, HitBox a2, HitBox a3)
+        public Plane(Point loca, HitBox nose, HitBox wing, HitBox tail)
         {
-            NoseBox = a1;
-            WingBox = a2;
-            TailBox = a3;
+            NoseBox = nose;
+            WingBox = wing;
+            TailBox = tail;
             location = loca;
         }
         //飞机的坐标就是其地图的左上顶点坐标
